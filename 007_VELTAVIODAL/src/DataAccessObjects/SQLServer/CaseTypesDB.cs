@@ -1,0 +1,6 @@
+namespace VELTAVIO.DAL.DataAccessObjects.SQLServer {
+    using VELTAVIO.DAL.Interfaces;
+
+    partial class CaseTypesDB : ICaseTypesDB {
+    }
+}

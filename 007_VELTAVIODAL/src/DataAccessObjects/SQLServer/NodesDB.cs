@@ -1,0 +1,7 @@
+namespace VELTAVIO.DAL.DataAccessObjects.SQLServer {
+    using VELTAVIO.BLL.BusinessObjects;
+    using VELTAVIO.DAL.Interfaces;
+
+    partial class NodesDB : INodesDB {
+    }
+}

@@ -1,0 +1,28 @@
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+namespace WebApplication
+{
+	using System.Web;
+	using System.Web.Security;
+	using System.Web.UI;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.WebControls.WebParts;
+	using System.Web.UI.HtmlControls;
+	using System.Data.SqlClient;
+	using BRIRIVEX;
+	/// <summary>
+	/// Summary description for login.
+	/// </summary>
+	public partial class Login : BRIRIVEXModuleControl
+	{
+		/// <summary>
+		/// Handles the login image button click.
+		/// </summary>
+		protected void ibtn_Login_Click(object sender, System.Web.UI.ImageClickEventArgs e)
+		{
+		}
+	}	
+}
