@@ -1,0 +1,55 @@
+namespace VELTAVIO.DAL.DataAccessObjects.SQLServer {
+
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using VELTAVIO.BLL.BusinessObjects;
+    using VELTAVIO.DAL.Common;
+
+    /// <summary>
+    /// UI type maintenance, each operation one stored procedure call.
+    /// </summary>
+    partial class UITypesDB {
+
+        #region IUITypesDB Members
+
+        public IList<VELTAVIO_UITypes> ListUITypes()
+        {
+            return Db.MapReader<VELTAVIO_UITypes>(StoredProcedureNames.ListUITypes, CommandType.StoredProcedure);
+        }
+
+        /// <summary>
+        /// Returns the new row's id, which the procedure selects.
+        /// </summary>
+        public int AddUITypes(string caption)
+        {
+            return Convert.ToInt32(Db.ExecuteScalar(StoredProcedureNames.AddUIType, CommandType.StoredProcedure,
+                                Db.CreateParameter("Caption", caption)));
+        }
+
+        public void DeleteUIaypes(int typeID)
+        {
+            Db.ExecuteNonQuery(StoredProcedureNames.DeleteUIType, CommandType.StoredProcedure,
+                                Db.CreateParameter("TypeID", typeID));
+        }
+
+        public void UpdateUITypes(int typeID, string caption)
+        {
+            Db.ExecuteNonQuery(StoredProcedureNames.UpdateUIType, CommandType.StoredProcedure,
+                                Db.CreateParameter("TypeID", typeID),
+                                Db.CreateParameter("Caption", caption));
+        }
+
+        /// <summary>
+        /// Declared to return VELTAVIO_CaseTypes: the UI type's TypeID and Caption are mapped onto
+        /// it by name.
+        /// </summary>
+        public VELTAVIO_CaseTypes ListSingleCaseTypes(int typeID)
+        {
+            return Db.Map<VELTAVIO_CaseTypes>(StoredProcedureNames.SingleUIType, CommandType.StoredProcedure,
+                                Db.CreateParameter("TypeID", typeID));
+        }
+
+        #endregion
+    }
+}
