@@ -5,4 +5,4 @@
 set -euo pipefail
 export DEBIAN_FRONTEND=noninteractive
 apt-get update
-apt-get install -y mono-complete mariadb-server mono-fastcgi-server4 nginx-light
+apt-get install -y mono-complete mariadb-server mono-fastcgi-server4 nginx-light curl

@@ -536,6 +536,12 @@ namespace BRIRIVEX.CustomWebCtrls
             bool supportsHtmlEncode;
             string formatStr;
             ListItem li;
+            // Mono's BoundField binds every cell to this handler too, edit cells included: a cell
+            // that holds the edit list is left to the list, whose own binding selects the value.
+            if (sender is TableCell && ((TableCell)sender).HasControls())
+            {
+                return;
+            }
             if (!this.DesignMode)
             {
                 // The data source is queried only once per field instance, not once for every row

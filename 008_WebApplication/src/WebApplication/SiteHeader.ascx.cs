@@ -51,11 +51,11 @@ namespace WebApplication
 					{
                         al.Add(tab);
 					}				
-					// The selected index counts every configured tab, including those the user
-					// cannot see.
+					// The selected index is the active tab's place among the tabs bound to the
+					// strip (Global sends a user who cannot see the active tab to AccessDenied).
 					if (ctr == tabIdx) 
 					{
-						tabs.SelectedIndex = ctr;
+						tabs.SelectedIndex = al.Count - 1;
 					}
 					ctr++;
 				}
