@@ -2,6 +2,7 @@ using System;
 using System.Security.Principal;
 using System.Web;
 using BRIRIVEX;
+using BRIRIVEX.BLL.Facades;
 
 namespace WebApplication
 {
@@ -29,8 +30,15 @@ namespace WebApplication
 			Context.Items["BRIRIVEXSettings"] = new BRIRIVEXSettings(tabIdx);
 		}
 
+		/// <summary>
+		/// A signed-in user holds the roles that BRIRIVEX's RoleFacade gives the user's email.
+		/// </summary>
 		protected void Application_AuthenticateRequest(object sender, EventArgs e)
 		{
+			if (Request.IsAuthenticated)
+			{
+				Context.User = new GenericPrincipal(Context.User.Identity, new RoleFacade().GetByUser(Context.User.Identity.Name));
+			}
 			BRIRIVEXSettings settings = (BRIRIVEXSettings)Context.Items["BRIRIVEXSettings"];
 			if (!BRIRIVEXSecurity.IsInRoles(settings.ActiveTab.AuthorizedRoles))
 			{

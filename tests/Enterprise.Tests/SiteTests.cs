@@ -8,7 +8,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Over HTTP against the running site: the home page, tabs, cached modules, the users and roles
-    /// module, and access denial.
+    /// modules, access denial, and signing in and out.
     /// </summary>
     public class SiteTests
     {
@@ -104,5 +104,69 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void The_administrator_signs_in_sees_the_administration_tab_and_signs_out()
+        {
+            using (Site site = new Site())
+            {
+                string html = site.SignIn("admin@enterprise.local", "admin");
+                Assert.Contains("Administration", html);
+                Assert.Contains("/Admin/Logoff.aspx", html);
+                Assert.DoesNotContain("ibtn_Login", html);
+                Assert.Equal("Administration", SelectedTab(site.Get(Administration)));
+
+                html = site.Get("/Admin/Logoff.aspx");
+                Assert.Contains("ibtn_Login", html);
+                Assert.DoesNotContain("Administration", html);
+                Assert.Contains("<h1>Access denied</h1>", site.Get(Administration));
+            }
+        }
+
+        [Fact]
+        public void A_wrong_password_or_an_empty_email_leaves_the_visitor_anonymous_with_a_message()
+        {
+            using (Site site = new Site())
+            {
+                foreach (string[] attempt in new[] { new[] { "admin@enterprise.local", "wrong" }, new[] { "", "admin" } })
+                {
+                    string html = site.SignIn(attempt[0], attempt[1]);
+                    Assert.Contains("Login failed", html);
+                    Assert.DoesNotContain("Logoff", html);
+                    Assert.Contains("<h1>Access denied</h1>", site.Get(Administration));
+                }
+            }
+        }
+
+        [Fact]
+        public void The_roles_module_adds_edits_cancels_updates_and_deletes_a_role()
+        {
+            string title = "Testers " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (Site site = new Site())
+            {
+                site.SignIn("admin@enterprise.local", "admin");
+                Assert.Contains("<span class=\"RoleTitle\">Administrators</span>", site.Get(Administration));
+
+                Assert.Contains("<span class=\"RoleTitle\">" + title + "</span>", site.PostBack("lbtn_Add", "txt_RoleTitleByAdd", title));
+
+                string item = Regex.Match(site.Html, Regex.Escape(title) + "</span>.*?</td>", RegexOptions.Singleline).Value;
+                string html = site.PostBack(site.Name(item, "lbtn_Edit"));
+                Assert.Contains("value=\"" + title + "\"", html);
+                Assert.Contains("Editing", html);
+
+                html = site.PostBack("lbtn_Cancel");
+                Assert.Contains("Canceled", html);
+                Assert.Contains("<span class=\"RoleTitle\">" + title + "</span>", html);
+
+                site.PostBack(site.Name(item, "lbtn_Edit"));
+                html = site.PostBack("lbtn_Update", "txt_Title", title + " renamed");
+                Assert.Contains("Updated", html);
+                Assert.Contains("<span class=\"RoleTitle\">" + title + " renamed</span>", html);
+
+                item = Regex.Match(html, Regex.Escape(title + " renamed") + "</span>.*?</td>", RegexOptions.Singleline).Value;
+                html = site.Click(site.Name(item, "ibtn_Delete"));
+                Assert.Contains("Deleted", html);
+                Assert.DoesNotContain(title, html);
+            }
+        }
     }
 }

@@ -23,6 +23,16 @@ namespace WebApplication
 		/// </summary>
 		protected void ibtn_Login_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
+			// The site's users and passwords are the forms-authentication credentials in web.config.
+			if (FormsAuthentication.Authenticate(email.Text, password.Text))
+			{
+				FormsAuthentication.SetAuthCookie(email.Text, RememberCheckbox.Checked);
+				Response.Redirect(Global.GetApplicationPath(Request) + "/WebApplication/DefaultPage.aspx");
+			}
+			else
+			{
+				Message.Text = "Login failed: the email or the password is wrong.";
+			}
 		}
 	}	
 }
