@@ -127,9 +127,11 @@ namespace BRIRIVEX.CustomWebCtrls
             if (keepAutoPostBack)
             {
                 this.Attributes.Remove("onchange");
-                // The client passes the list's current SelectedIndex as the event argument.
+                // This makes the page render the __doPostBack script that the handler below calls.
+                this.Page.ClientScript.GetPostBackEventReference(this, string.Empty);
+                // The client passes the list's current selectedIndex as the event argument.
                 // LoadPostData reads that index back from __EVENTARGUMENT.
-                string sScript = string.Format("__doPostBack('{0}',{1})", this.ClientID, "this.SelectedIndex");
+                string sScript = string.Format("__doPostBack('{0}',{1})", this.ClientID, "this.selectedIndex");
                 writer.AddAttribute(HtmlTextWriterAttribute.Onchange, sScript);
                 this.AutoPostBack = true;
             }
@@ -152,7 +154,7 @@ namespace BRIRIVEX.CustomWebCtrls
                     // This registers the chosen item's value for event validation before the
                     // selection is applied.
                     this.Page.ClientScript.ValidateEvent(postDataKey, this.Items[cSelectedIndex].Value);
-                    this.SetPostDataSelection(cSelectedIndex);
+                    this.SelectedIndex = cSelectedIndex;
                     // Returning true makes the page raise the control's change event.
                     return true;
                 }

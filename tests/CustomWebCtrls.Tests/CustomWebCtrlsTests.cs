@@ -38,6 +38,10 @@ namespace Enterprise.Tests
 
             list.SelectedValue = "west";
             Assert.DoesNotContain(list.Items.Cast<ListItem>(), item => item.Selected);
+
+            list.AutoPostBack = true;
+            new Page { EnableEventValidation = false }.Controls.Add(list);
+            Assert.Contains("onchange=\"__doPostBack(&#39;" + list.ClientID + "&#39;,this.selectedIndex)\"", Render(list));
         }
 
         [Fact]
