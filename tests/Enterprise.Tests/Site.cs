@@ -19,6 +19,7 @@ namespace Enterprise.Tests
 
         public string Html { get; private set; }
         public HttpStatusCode Status { get; private set; }
+        public string Charset { get; private set; }
 
         public string Get(string path)
         {
@@ -82,6 +83,7 @@ namespace Enterprise.Tests
         {
             this.url = response.RequestMessage.RequestUri;
             this.Status = response.StatusCode;
+            this.Charset = response.Content.Headers.ContentType?.CharSet;
             this.Html = response.Content.ReadAsStringAsync().Result;
             return this.Html;
         }

@@ -37,6 +37,7 @@ namespace Enterprise.Tests
             using (Site site = new Site())
             {
                 string html = site.Get(Site.Home);
+                Assert.Equal("utf-8", site.Charset);
                 Assert.Contains("Enterprise applications</span>", html);
                 Assert.Equal("Home", SelectedTab(html));
                 Assert.DoesNotContain("Administration", html);
