@@ -46,8 +46,9 @@ namespace BRIRIVEX.CustomWebCtrls
             {
                 string hScript = OnClientClick;
                 // The confirm check is placed in front of any existing client script. Cancelling
-                // the dialog returns false before that script or the postback runs.
-                string confinScript = string.Format("if (confirm('{0}') == false) {{ return false; }}", ConfirmMessage);
+                // the dialog returns false before that script or the postback runs. The message is
+                // encoded as a script string, so its quotes and line breaks stay text.
+                string confinScript = string.Format("if (confirm('{0}') == false) {{ return false; }}", HttpUtility.JavaScriptStringEncode(ConfirmMessage));
                 if (hScript == String.Empty)
                 {
                     OnClientClick = confinScript;
@@ -119,20 +120,30 @@ namespace BRIRIVEX.CustomWebCtrls
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
             bool keepAutoPostBack = this.AutoPostBack;
+            string sOnChange = this.Attributes["onchange"];
             // AutoPostBack is switched off while the base writes its attributes, so the base emits
             // no postback onchange handler of its own. The handler below replaces it, and the flag
-            // is restored afterwards so later code still sees AutoPostBack as true.
+            // is restored afterwards so later code still sees AutoPostBack as true. The page's own
+            // onchange is held back from the base too: it runs first in the handler below, and is
+            // put back afterwards.
             this.AutoPostBack = false;
-            base.AddAttributesToRender(writer);
             if (keepAutoPostBack)
             {
                 this.Attributes.Remove("onchange");
+            }
+            base.AddAttributesToRender(writer);
+            if (keepAutoPostBack)
+            {
                 // This makes the page render the __doPostBack script that the handler below calls.
                 this.Page.ClientScript.GetPostBackEventReference(this, string.Empty);
                 // The client passes the list's current selectedIndex as the event argument.
                 // LoadPostData reads that index back from __EVENTARGUMENT.
-                string sScript = string.Format("__doPostBack('{0}',{1})", this.ClientID, "this.selectedIndex");
+                string sScript = string.Format("{2}__doPostBack('{0}',{1})", this.ClientID, "this.selectedIndex", sOnChange == null ? "" : sOnChange + ";");
                 writer.AddAttribute(HtmlTextWriterAttribute.Onchange, sScript);
+                if (sOnChange != null)
+                {
+                    this.Attributes["onchange"] = sOnChange;
+                }
                 this.AutoPostBack = true;
             }
         }
@@ -143,11 +154,14 @@ namespace BRIRIVEX.CustomWebCtrls
             string[] val = postCollection.GetValues(postDataKey);
             if (val != null)
             {
-                int cSelectedIndex;
+                // The event argument holds the index only when this list raised the postback; a
+                // form posted by anything else carries the choice as the list's posted value.
+                int cSelectedIndex = this.Items.IndexOf(this.Items.FindByValue(val[0]));
                 // This only acts when the posted index parses, lies inside the list and differs
                 // from the current selection. Otherwise it returns false, so no change event is
                 // raised.
-                if (int.TryParse(this.Page.Request.Form["__EVENTARGUMENT"], out cSelectedIndex)
+                if ((this.Page.Request.Form["__EVENTTARGET"] != this.ClientID
+                        || int.TryParse(this.Page.Request.Form["__EVENTARGUMENT"], out cSelectedIndex))
                     && cSelectedIndex >= 0 && cSelectedIndex < this.Items.Count
                     && this.SelectedIndex != cSelectedIndex)
                 {
@@ -508,8 +522,13 @@ namespace BRIRIVEX.CustomWebCtrls
             {
                 return;
             }
+            // Only a collection tells its count ahead; any other enumerable grows the list as it
+            // is read.
             ICollection icoll = data as ICollection;
-            Items.Capacity = icoll.Count;
+            if (icoll != null)
+            {
+                Items.Capacity = icoll.Count;
+            }
             ListItem ItemItem;
             object obj;
             foreach (object obj_loopVariable in data)
@@ -560,11 +579,12 @@ namespace BRIRIVEX.CustomWebCtrls
             supportsHtmlEncode = (SupportsHtmlEncode && HtmlEncode && Control is TableCell);
             formatStr = FormatDataValue(nameValue, supportsHtmlEncode);
             // Display mode shows the text of the item whose value matches the formatted field
-            // value. If no item matches, the formatted value itself is shown.
+            // value, encoded as the value would be. If no item matches, the formatted value itself
+            // is shown. An edit list is selected by value, never by an item's text.
             li = Items.FindByValue(Convert.ToString(formatStr));
-            if (li != null)
+            if (li != null && Control is TableCell)
             {
-                formatStr = li.Text;
+                formatStr = supportsHtmlEncode ? HttpUtility.HtmlEncode(li.Text) : li.Text;
             }
             if (Control is TableCell)
             {
@@ -654,6 +674,12 @@ namespace BRIRIVEX.CustomWebCtrls
                         else
                         {
                             ColValue = TempValue;
+                        }
+                        // A cell that shows an item's text stands for that item's value.
+                        ListItem li = Items.FindByText((string)ColValue);
+                        if (li != null)
+                        {
+                            ColValue = li.Value;
                         }
                     }
                 }
@@ -750,8 +776,8 @@ namespace BRIRIVEX.CustomWebCtrls
             // Bit i selects Items[i]. Each matched bit is subtracted from Temp, so the bound
             // shrinks as bits are consumed. For example, a value of 5 checks items 0 and 2, leaves
             // Temp at 0 and ends the loop. Every other item stays unchecked because of
-            // ClearSelection above.
-            for (int i = 0; i <= Temp; i++)
+            // ClearSelection above. Bits beyond the last item are ignored.
+            for (int i = 0; i <= Temp && i < Items.Count; i++)
             {
                 int FlagNum = (int)(Math.Pow(2, (i)));
                 if ((Temp & FlagNum) == FlagNum)
