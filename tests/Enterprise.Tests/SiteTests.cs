@@ -82,7 +82,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_users_row_command_shows_the_edit_row_with_department_and_position_lists()
+        public void A_users_row_command_shows_the_edit_row_with_department_and_position_lists_and_the_pager_none()
         {
             using (Site site = new Site())
             {
@@ -92,6 +92,23 @@ namespace Enterprise.Tests
                 Assert.Matches("<select [^>]*>\\s*<option selected=\"selected\" value=\"1\">Information Technology</option>", html);
                 Assert.Matches("<option selected=\"selected\" value=\"2\">Engineer</option>", html);
                 Assert.Contains("Selected", html);
+            }
+
+            string newcomer = "Pat " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Execute("INSERT INTO Users (Fullname, Email, DepartmentID, PositionID) SELECT @Fullname, CONCAT(@Fullname, seq, '@enterprise.local'), 3, 3 FROM seq_1_to_10", newcomer);
+            try
+            {
+                using (Site site = new Site())
+                {
+                    site.Get(Directory);
+                    string html = site.PostBack("gv_Users", "__EVENTARGUMENT", "Page$2");
+                    Assert.Contains("<td>" + newcomer + "</td>", html);
+                    Assert.DoesNotContain("<select", html);
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM Users WHERE Fullname = @Fullname", newcomer);
             }
         }
 

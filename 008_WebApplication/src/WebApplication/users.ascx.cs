@@ -59,10 +59,15 @@ namespace WebApplication
 		}
 
 		/// <summary>
-		/// The command argument is used directly as the grid's edit row index.
+		/// A select or edit command's argument is used directly as the grid's edit row index; the
+		/// pager's and other commands leave the edit row alone.
 		/// </summary>
 		protected void gv_Users_RowCommand(object sender, GridViewCommandEventArgs e)
 		{
+			if(e.CommandName!="Select" && e.CommandName!="Edit")
+			{
+				return;
+			}
 			dv_UserCertificate.Visible=true;
 			int editId= System.Convert.ToInt32(e.CommandArgument);
 			gv_Users.EditIndex=editId;
