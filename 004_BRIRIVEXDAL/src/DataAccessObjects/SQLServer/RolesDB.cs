@@ -59,13 +59,19 @@ namespace BRIRIVEX.DAL.DataAccessObjects.SQLServer
             IDataReader dr = Db.ExecuteReader(StoredProcedureNames.GetRoleByUser, CommandType.StoredProcedure,
                 Db.CreateParameter("Email", email));
             List<string> returnString = new List<string>();
-            while (dr.Read())
+            try
             {
-                // ToString on a DBNull value gives an empty string, so null titles appear as "".
-                returnString.Add(dr["RoleTitle"].ToString());
+                while (dr.Read())
+                {
+                    // ToString on a DBNull value gives an empty string, so null titles appear as "".
+                    returnString.Add(dr["RoleTitle"].ToString());
+                }
             }
-            // Close is skipped if Read or the loop throws, leaving the reader open.
-            dr.Close();
+            finally
+            {
+                // Close runs even if Read or the loop throws, so the reader is never left open.
+                dr.Close();
+            }
             return returnString.ToArray();
         }
     }

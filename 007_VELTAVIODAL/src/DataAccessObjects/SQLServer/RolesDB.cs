@@ -74,15 +74,19 @@ namespace VELTAVIO.DAL.DataAccessObjects.SQLServer {
 
             reader = Db.ExecuteReader(StoredProcedureNames.GetRoleByUser, System.Data.CommandType.StoredProcedure, Db.CreateParameter("Email",email));
 
-            while (reader.Read())
+            try
             {
-                // The result set must contain a RoleTitle column, or the indexer throws.
-                roles.Add(reader["RoleTitle"].ToString());
+                while (reader.Read())
+                {
+                    // The result set must contain a RoleTitle column, or the indexer throws.
+                    roles.Add(reader["RoleTitle"].ToString());
+                }
             }
-
-            // Closed only on the normal path; if Read or the indexer throws, the reader is left
-            // open.
-            reader.Close();
+            finally
+            {
+                // Closed on every path, also when Read or the indexer throws.
+                reader.Close();
+            }
 
             return roles.ToArray();
         }
