@@ -39,10 +39,10 @@ namespace BRIRIVEX.BLL.Facades
     string[] GetByUser(string email);
 
     /// <summary>
-    /// The parameter is named title but takes a whole role; RoleFacade.Add reads only its Title.
+    /// RoleFacade.Add reads only the role's Title.
     /// </summary>
     [DataObjectMethod(DataObjectMethodType.Insert)]
-    void Add(BRIRIVEX_Roles title);
+    void Add(BRIRIVEX_Roles role);
 
     [DataObjectMethod(DataObjectMethodType.Delete)]
     void Delete(int roleID);

@@ -20,7 +20,7 @@ namespace VELTAVIO.BLL.Facades
             }
         }
 
-        public void DeleteCaseTypet(int caseTypeID)
+        public void DeleteCaseType(int caseTypeID)
         {
             using (TransactionDecorator tran = new TransactionDecorator())
             {

@@ -14,11 +14,8 @@ namespace VELTAVIO.BLL.Facades
         [System.ComponentModel.DataObjectMethod(System.ComponentModel.DataObjectMethodType.Insert)]
         void AddCaseType(string caption);
 
-        /// <summary>
-        /// Implementations must keep this exact name, since the interface requires it.
-        /// </summary>
         [System.ComponentModel.DataObjectMethod(System.ComponentModel.DataObjectMethodType.Delete)]
-        void DeleteCaseTypet(int caseTypeID);
+        void DeleteCaseType(int caseTypeID);
 
         [System.ComponentModel.DataObjectMethod(System.ComponentModel.DataObjectMethodType.Update)]
         void UpdateCaseType(int caseTypeID, string caption);

@@ -18,7 +18,7 @@ namespace VELTAVIO.BLL.Facades
         {
             using (TransactionDecorator tran = new TransactionDecorator())
             {
-                districtDAO.AddDistrics(caption);
+                districtDAO.AddDistricts(caption);
 
                 tran.Complete();
             }

@@ -28,7 +28,7 @@ namespace VELTAVIO.BLL.Facades
         /// Only the role's Title is used when adding; any RoleID on the passed object is ignored.
         /// </summary>
         [DataObjectMethod(DataObjectMethodType.Insert)]
-        void Add(VELTAVIO_Roles title);
+        void Add(VELTAVIO_Roles role);
 
         [DataObjectMethod(DataObjectMethodType.Delete)]
         void Delete(int roleID);

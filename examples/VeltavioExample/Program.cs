@@ -41,8 +41,8 @@ namespace VeltavioExample
             Console.WriteLine("node {0} added: \"{1}\" online={2}; nodes listed: {3}", node, added.Caption, added.IsOnline, DataAccess.NodesDB.ListNodes().Count);
 
             DataAccess.NodesDB.DeleteNode(node);
-            DataAccess.UITypesDB.DeleteUIaypes(uiType);
-            caseTypes.DeleteCaseTypet(caseType.TypeID);
+            DataAccess.UITypesDB.DeleteUITypes(uiType);
+            caseTypes.DeleteCaseType(caseType.TypeID);
             categories.DeleteNodeCategory(category.CategoryID);
             districts.DeleteDistrict(district.DistrictID);
             Console.WriteLine("deleted node {0}, UI type {1}, case type {2}, node category {3}, district {4}; districts left: {5}",

@@ -35,7 +35,7 @@ namespace Enterprise.Tests
         {
             CaseTypeFacade facade = new CaseTypeFacade();
             RoundTrip(facade.AddCaseType, facade.ListCaseTypes, x => x.TypeID, x => x.Caption,
-                facade.SingleCaseType, facade.UpdateCaseType, facade.DeleteCaseTypet);
+                facade.SingleCaseType, facade.UpdateCaseType, facade.DeleteCaseType);
         }
 
         [Fact]
@@ -55,20 +55,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void UITypes_are_added_listed_read_as_case_types_updated_and_deleted()
+        public void UITypes_are_added_listed_read_updated_and_deleted()
         {
             IUITypesDB uiTypes = DataAccess.UITypesDB;
             int id = uiTypes.AddUITypes("Web console");
             Assert.Contains(uiTypes.ListUITypes(), t => t.TypeID == id && t.Caption == "Web console");
-            Assert.Equal("Web console", uiTypes.ListSingleCaseTypes(id).Caption);
+            Assert.Equal("Web console", uiTypes.ListSingleUITypes(id).Caption);
 
             uiTypes.UpdateUITypes(id, "Terminal");
-            VELTAVIO_CaseTypes single = uiTypes.ListSingleCaseTypes(id);
+            VELTAVIO_UITypes single = uiTypes.ListSingleUITypes(id);
             Assert.Equal(id, single.TypeID);
             Assert.Equal("Terminal", single.Caption);
 
-            uiTypes.DeleteUIaypes(id);
-            Assert.Null(uiTypes.ListSingleCaseTypes(id));
+            uiTypes.DeleteUITypes(id);
+            Assert.Null(uiTypes.ListSingleUITypes(id));
         }
 
         [Fact]

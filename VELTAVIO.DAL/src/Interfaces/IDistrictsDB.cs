@@ -3,12 +3,12 @@ namespace VELTAVIO.DAL.Interfaces {
     using VELTAVIO.BLL.BusinessObjects;
 
     /// <summary>
-    /// District maintenance; AddDistrics returns an int, unlike role Add.
+    /// District maintenance; AddDistricts returns an int, unlike role Add.
     /// </summary>
     public interface IDistrictsDB {
 
         IList<VELTAVIO_Districts> ListDistricts();
-        int AddDistrics(string caption);
+        int AddDistricts(string caption);
         void DeleteDistricts(int DistrictID);
         void UpdateDistricts(int DistrictID, string caption);
         VELTAVIO_Districts ListSingleDistrict(int DistrictID);

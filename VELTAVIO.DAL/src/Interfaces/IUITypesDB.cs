@@ -4,13 +4,13 @@ namespace VELTAVIO.DAL.Interfaces {
     using VELTAVIO.BLL.BusinessObjects;
 
     /// <summary>
-    /// UI type maintenance; the single lookup returns VELTAVIO_CaseTypes, not VELTAVIO_UITypes.
+    /// UI type maintenance; add returns an int, the others match case types.
     /// </summary>
     public interface IUITypesDB {
         IList<VELTAVIO_UITypes> ListUITypes();
         int AddUITypes(string caption);
-        void DeleteUIaypes(int casetypeID);
-        void UpdateUITypes(int casetypeID, string caption);
-        VELTAVIO_CaseTypes ListSingleCaseTypes(int casetypeID);
+        void DeleteUITypes(int typeID);
+        void UpdateUITypes(int typeID, string caption);
+        VELTAVIO_UITypes ListSingleUITypes(int typeID);
     }
 }

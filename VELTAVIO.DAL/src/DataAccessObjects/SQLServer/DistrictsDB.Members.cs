@@ -21,7 +21,7 @@ namespace VELTAVIO.DAL.DataAccessObjects.SQLServer {
         /// <summary>
         /// Returns the new row's id, which the procedure selects.
         /// </summary>
-        public int AddDistrics(string caption)
+        public int AddDistricts(string caption)
         {
             return Convert.ToInt32(Db.ExecuteScalar(StoredProcedureNames.AddDistrict, CommandType.StoredProcedure,
                                 Db.CreateParameter("Caption", caption)));

@@ -27,7 +27,7 @@ namespace VELTAVIO.DAL.DataAccessObjects.SQLServer {
                                 Db.CreateParameter("Caption", caption)));
         }
 
-        public void DeleteUIaypes(int typeID)
+        public void DeleteUITypes(int typeID)
         {
             Db.ExecuteNonQuery(StoredProcedureNames.DeleteUIType, CommandType.StoredProcedure,
                                 Db.CreateParameter("TypeID", typeID));
@@ -40,13 +40,9 @@ namespace VELTAVIO.DAL.DataAccessObjects.SQLServer {
                                 Db.CreateParameter("Caption", caption));
         }
 
-        /// <summary>
-        /// Declared to return VELTAVIO_CaseTypes: the UI type's TypeID and Caption are mapped onto
-        /// it by name.
-        /// </summary>
-        public VELTAVIO_CaseTypes ListSingleCaseTypes(int typeID)
+        public VELTAVIO_UITypes ListSingleUITypes(int typeID)
         {
-            return Db.Map<VELTAVIO_CaseTypes>(StoredProcedureNames.SingleUIType, CommandType.StoredProcedure,
+            return Db.Map<VELTAVIO_UITypes>(StoredProcedureNames.SingleUIType, CommandType.StoredProcedure,
                                 Db.CreateParameter("TypeID", typeID));
         }
 
