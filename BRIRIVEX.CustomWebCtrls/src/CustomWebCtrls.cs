@@ -19,7 +19,6 @@ namespace BRIRIVEX.CustomWebCtrls
     [ToolboxData("<{0}:CImageConfirmButton runat=server></{0}:CImageConfirmButton>")]
     public class CImageConfirmButton : ImageButton
     {
-        private string sMsg = null;
         [Category("行為"), Description("按下按鈕時的提示訊息。")]
         public virtual string ConfirmMessage
         {
@@ -27,7 +26,7 @@ namespace BRIRIVEX.CustomWebCtrls
             {
                 // A null value in ViewState reads as an empty string, which turns the confirmation
                 // off.
-                sMsg = (string)ViewState["ConfirmMessage"];
+                string sMsg = (string)ViewState["ConfirmMessage"];
                 if (sMsg == null)
                 {
                     return String.Empty;
@@ -48,14 +47,14 @@ namespace BRIRIVEX.CustomWebCtrls
                 // The confirm check is placed in front of any existing client script. Cancelling
                 // the dialog returns false before that script or the postback runs. The message is
                 // encoded as a script string, so its quotes and line breaks stay text.
-                string confinScript = string.Format("if (confirm('{0}') == false) {{ return false; }}", HttpUtility.JavaScriptStringEncode(ConfirmMessage));
+                string confirmScript = string.Format("if (confirm('{0}') == false) {{ return false; }}", HttpUtility.JavaScriptStringEncode(ConfirmMessage));
                 if (hScript == String.Empty)
                 {
-                    OnClientClick = confinScript;
+                    OnClientClick = confirmScript;
                 }
                 else
                 {
-                    OnClientClick = confinScript + hScript;
+                    OnClientClick = confirmScript + hScript;
                 }
             }
             base.Render(writer);
@@ -179,7 +178,7 @@ namespace BRIRIVEX.CustomWebCtrls
     }
     #endregion
 
-    #region CTemplateField
+    #region CDropDownField
     public abstract class CBaseBoundField : BoundField
     {
         #region Properties
@@ -431,17 +430,14 @@ namespace BRIRIVEX.CustomWebCtrls
         }
         public static Control FindControlEx(Control Parent, string ID)
         {
-            Control Control = null;
-            Control = Parent.FindControl(ID);
-            Control FindedControl;
+            Control Control = Parent.FindControl(ID);
             // Only when a direct FindControl misses does the search recurse into child controls,
             // depth first, and stop at the first match.
             if (Control == null)
             {
-                foreach (Control FindedControl_loopVariable in Parent.Controls)
+                foreach (Control ChildControl in Parent.Controls)
                 {
-                    FindedControl = FindedControl_loopVariable;
-                    Control = FindControlEx(FindedControl, ID);
+                    Control = FindControlEx(ChildControl, ID);
                     if (Control != null)
                         break;
                 }
@@ -450,11 +446,9 @@ namespace BRIRIVEX.CustomWebCtrls
         }
         public static Control FindControlEx(Control Parent, System.Type Type, string PropertyName, object PropertyValue)
         {
-            Control Control;
-            Control Conted;
-            foreach (Control Control_loopVariable in Parent.Controls)
+            Control FoundControl;
+            foreach (Control Control in Parent.Controls)
             {
-                Control = Control_loopVariable;
                 // The search does not descend into a control that already matches the type. Its
                 // own children are never searched.
                 if (Type.IsInstanceOfType(Control))
@@ -474,10 +468,10 @@ namespace BRIRIVEX.CustomWebCtrls
                 {
                     if (Control.Controls.Count > 0)
                     {
-                        Conted = FindControlEx(Control, Type, PropertyName, PropertyValue);
-                        if (Conted != null)
+                        FoundControl = FindControlEx(Control, Type, PropertyName, PropertyValue);
+                        if (FoundControl != null)
                         {
-                            return Conted;
+                            return FoundControl;
                         }
                     }
                 }
@@ -495,7 +489,7 @@ namespace BRIRIVEX.CustomWebCtrls
         {
             Control cDataSourceControl;
             IDataSource DataSourceControl;
-            DataSourceView DataControl;
+            DataSourceView View;
 
             if (DataSourceID == null)
             {
@@ -511,8 +505,8 @@ namespace BRIRIVEX.CustomWebCtrls
             }
             DataSourceControl = (IDataSource)cDataSourceControl;
             // The data source's default view, with an empty name, is used.
-            DataControl = DataSourceControl.GetView(String.Empty);
-            DataControl.Select(DataSourceSelectArguments.Empty, this.OnDataSourceViewSelectCallback);
+            View = DataSourceControl.GetView(String.Empty);
+            View.Select(DataSourceSelectArguments.Empty, this.OnDataSourceViewSelectCallback);
         }
         private void OnDataSourceViewSelectCallback(IEnumerable data)
         {
@@ -529,23 +523,21 @@ namespace BRIRIVEX.CustomWebCtrls
             {
                 Items.Capacity = icoll.Count;
             }
-            ListItem ItemItem;
-            object obj;
-            foreach (object obj_loopVariable in data)
+            ListItem Item;
+            foreach (object obj in data)
             {
-                obj = obj_loopVariable;
-                ItemItem = new ListItem();
+                Item = new ListItem();
                 // When DataTextField or DataValueField is empty, that part of the item is left at
                 // its ListItem default.
                 if (StrIsNotEmpty(DataTextField))
                 {
-                    ItemItem.Text = DataBinder.GetPropertyValue(obj, DataTextField, null);
+                    Item.Text = DataBinder.GetPropertyValue(obj, DataTextField, null);
                 }
                 if (StrIsNotEmpty(DataValueField))
                 {
-                    ItemItem.Value = DataBinder.GetPropertyValue(obj, DataValueField, null);
+                    Item.Value = DataBinder.GetPropertyValue(obj, DataValueField, null);
                 }
-                Items.Add(ItemItem);
+                Items.Add(Item);
             }
         }
         protected override void OnDataBindField(object sender, EventArgs e)
@@ -581,7 +573,7 @@ namespace BRIRIVEX.CustomWebCtrls
             // Display mode shows the text of the item whose value matches the formatted field
             // value, encoded as the value would be. If no item matches, the formatted value itself
             // is shown. An edit list is selected by value, never by an item's text.
-            li = Items.FindByValue(Convert.ToString(formatStr));
+            li = Items.FindByValue(formatStr);
             if (li != null && Control is TableCell)
             {
                 formatStr = supportsHtmlEncode ? HttpUtility.HtmlEncode(li.Text) : li.Text;
@@ -629,7 +621,7 @@ namespace BRIRIVEX.CustomWebCtrls
         {
             if (!this.DesignMode)
             {
-                ListItem[] ItemArray = new ListItem[Items.Count - 1 + 1];
+                ListItem[] ItemArray = new ListItem[Items.Count];
                 Items.CopyTo(ItemArray, 0);
                 DropDownList.Items.AddRange(ItemArray);
             }
@@ -717,7 +709,7 @@ namespace BRIRIVEX.CustomWebCtrls
         {
             CDropDownField newItem = (CDropDownField)newField;
             newItem.Items.Clear();
-            ListItem[] ItemArray = new ListItem[Items.Count - 1 + 1];
+            ListItem[] ItemArray = new ListItem[Items.Count];
             Items.CopyTo(ItemArray, 0);
             // The new field receives the same ListItem instances in a new collection. Data source
             // settings are copied as well, and the base copies the remaining properties.
@@ -752,7 +744,7 @@ namespace BRIRIVEX.CustomWebCtrls
         {
             int Result = 0;
 
-            for (int i = 0; i <= Items.Count - 1; i++)
+            for (int i = 0; i < Items.Count; i++)
             {
                 ListItem LItem = Items[i];
                 if (LItem.Selected)
