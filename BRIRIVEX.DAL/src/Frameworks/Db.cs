@@ -27,15 +27,6 @@ namespace BRIRIVEX.FWK.Frameworks
         private static readonly ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings[ConnectionName];
         private static readonly DbProviderFactory factory = DbProviderFactories.GetFactory(settings.ProviderName);
 
-        public static DbParameter CreateParameter(string name, DbType type, int size)
-        {
-            DbParameter parameter = factory.CreateParameter();
-            parameter.ParameterName = name;
-            parameter.DbType = type;
-            parameter.Size = size;
-            return parameter;
-        }
-
         public static DbParameter CreateParameter(string name, object value)
         {
             DbParameter parameter = factory.CreateParameter();

@@ -41,7 +41,6 @@ namespace WebApplication
 
 				
 				ArrayList al =new ArrayList();
-				int ctr = 0;
 				for (int i =0; i < _Settings .DesktopTabs  .Count;i++)
 				{
 					TabStripDetails tab= (TabStripDetails)_Settings.DesktopTabs[i];
@@ -53,11 +52,10 @@ namespace WebApplication
 					}				
 					// The selected index is the active tab's place among the tabs bound to the
 					// strip (Global sends a user who cannot see the active tab to AccessDenied).
-					if (ctr == tabIdx) 
+					if (i == tabIdx) 
 					{
 						tabs.SelectedIndex = al.Count - 1;
 					}
-					ctr++;
 				}
 				tabs.DataSource = al;
 				tabs.DataBind();

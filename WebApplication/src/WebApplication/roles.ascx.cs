@@ -115,15 +115,10 @@ namespace WebApplication
 			this.Trace .Warn ("dl_RoleList_ItemCommand");
 		}
 
-		/// <summary>
-		/// The data key is read at the item's index, so the list must have been bound with
-		/// DataKeyField set.
-		/// </summary>
 		protected void dl_RoleList_EditCommand(object source, System.Web.UI.WebControls.DataListCommandEventArgs e)
 		{
 			this.Trace .Warn ("dl_RoleList_EditCommand");
 			// An edit index of -1 leaves the list out of edit mode.
-			int roleId=(int)dl_RoleList.DataKeys[e.Item .ItemIndex ];
 			dl_RoleList.EditItemIndex=e.Item .ItemIndex ;
 			BindData();
 			lab_msg.Text="Editing";
@@ -185,7 +180,6 @@ namespace WebApplication
 		/// </summary>
 		protected  internal  void BindData()
 		{
-			BRIRIVEXSettings _Settings =(BRIRIVEXSettings)System.Web.HttpContext.Current .Items  ["BRIRIVEXSettings"];
 			IRoleFacade _RoleFacade =new RoleFacade();
 				dl_RoleList.DataSource =_RoleFacade .GetList();
 				dl_RoleList.DataBind ();

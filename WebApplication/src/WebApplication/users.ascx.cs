@@ -40,7 +40,6 @@ namespace WebApplication
 
 		protected void BindData()
 		{
-			BRIRIVEXSettings _Settings =(BRIRIVEXSettings)System.Web.HttpContext.Current .Items  ["BRIRIVEXSettings"];
 			IUserFacade _UserFacade=new UserFacade();
 				gv_Users.DataSource =_UserFacade.GetList();
 				gv_Users.DataBind ();

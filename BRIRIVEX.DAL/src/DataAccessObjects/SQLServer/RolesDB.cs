@@ -13,11 +13,6 @@ namespace BRIRIVEX.DAL.DataAccessObjects.SQLServer
     {
         public void Add(string title)
         {
-            // This parameter is built but never passed; only the one created in the call below
-            // reaches the procedure.
-            DbParameter dpTitle = Db.CreateParameter("Title", DbType.String, 50);
-            dpTitle.Direction = ParameterDirection.Input;
-
             Db.ExecuteNonQuery(StoredProcedureNames.AddRole, CommandType.StoredProcedure,
                 Db.CreateParameter("Title", title)
             );

@@ -21,10 +21,6 @@ namespace VELTAVIO.DAL.DataAccessObjects.SQLServer {
 		/// </summary>
 		public void Add(string title)
 		{
-			DbParameter outParam = Db.CreateParameter("Title", DbType.String, 50);
-			outParam.Direction = ParameterDirection.Input;
-
-		    // Only the parameter built inline is sent to the procedure.
 		    Db.ExecuteNonQuery(StoredProcedureNames.AddRole, CommandType.StoredProcedure,
 								Db.CreateParameter("Title", title));
 
